@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class MoveWithConstantSpeed : MonoBehaviour {
+	public float speed;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Moves along local x at speed units per second, whatever the frame rate.
+		transform.Translate (Time.deltaTime*speed,0,0);
+	}
+}
