@@ -99,13 +99,13 @@ public class StandardLocomotionControlScript : MonoBehaviour
 
 
 
-            // Slide follows the press and release edges; Jump and Crouch are set on every step
-            // while held and cleared on release.
-            if (Input.GetKeyDown(KeyCode.LeftShift))
+            // Slide, Jump and Crouch follow the held keys on every step, so a press or release on a
+            // frame with no fixed step is not missed.
+            if (Input.GetKey(KeyCode.LeftShift))
             {
                 anim.SetInteger("Slide", 1);
             }
-            if (Input.GetKeyUp(KeyCode.LeftShift))
+            if (!Input.GetKey(KeyCode.LeftShift))
             {
                 anim.SetInteger("Slide", 0);
             }
@@ -115,7 +115,7 @@ public class StandardLocomotionControlScript : MonoBehaviour
                 anim.SetInteger("Jump", 1);
             }
 
-            if (Input.GetKeyUp(KeyCode.Space))
+            if (!Input.GetKey(KeyCode.Space))
             {
                 anim.SetInteger("Jump", 0);
             }
@@ -125,7 +125,7 @@ public class StandardLocomotionControlScript : MonoBehaviour
                 anim.SetInteger("Crouch", 1);
             }
 
-            if (Input.GetKeyUp(KeyCode.LeftControl))
+            if (!Input.GetKey(KeyCode.LeftControl))
             {
                 anim.SetInteger("Crouch", 0);
             }

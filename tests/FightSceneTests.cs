@@ -43,6 +43,16 @@ public class FightSceneTests {
 		Assert.Contains("[Crouch, 1] [Direction, -1] [IdleCounter, 1] [Jump, 1] [Slide, 1] [Speed, 1]", output);
 		Assert.Contains("[Crouch, 0] [Direction, 0] [IdleCounter, 1.02] [Jump, 0] [Slide, 0] [Speed, -1]", output);
 		Assert.Contains("CONTROLS\nMovement: W A S D\nShift: Slide\nSpace: Jump\n", output);
+		// Keys pressed, then let go, on frames with no fixed step still reach the next fixed step.
+		var animator = Find("Wolf1(Clone)").GetComponent<Animator>();
+		Input.held = new() { KeyCode.LeftShift, KeyCode.Space, KeyCode.LeftControl };
+		GameObject.Step(false);
+		GameObject.Step();
+		Assert.Equal("[Crouch, 1] [Direction, 0] [IdleCounter, 1.04] [Jump, 1] [Slide, 1] [Speed, 0]", animator.ToString());
+		Input.held = new();
+		GameObject.Step(false);
+		GameObject.Step();
+		Assert.Equal("[Crouch, 0] [Direction, 0] [IdleCounter, 1.06] [Jump, 0] [Slide, 0] [Speed, 0]", animator.ToString());
 	}
 
 	[Fact]

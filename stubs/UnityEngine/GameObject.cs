@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: objects, components and the scene, run one fixed step at a time by Step.
+// Stand-in for the Unity engine: objects, components and the scene, run one frame at a time by Step,
+// with a fixed step unless fixedStep is false.
 global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections.Generic;
@@ -84,7 +85,7 @@ namespace UnityEngine {
 			method?.Invoke(component, value == null ? null : new[] { value });
 		}
 
-		public static void Step() {
+		public static void Step(bool fixedStep = true) {
 			Time.time += 0.02f;
 			for (int i = 0; i < scene.Count; i++) {
 				var components = scene[i].components;
@@ -95,7 +96,7 @@ namespace UnityEngine {
 				}
 			}
 			foreach (var gameObject in scene.FindAll(g => g.activeSelf)) {
-				gameObject.SendMessage("FixedUpdate");
+				if (fixedStep) gameObject.SendMessage("FixedUpdate");
 				gameObject.SendMessage("Update");
 			}
 			scene.RemoveAll(g => destroyTimes.TryGetValue(g, out var time) && time <= Time.time);
