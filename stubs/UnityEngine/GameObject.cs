@@ -100,7 +100,6 @@ namespace UnityEngine {
 				gameObject.SendMessage("Update");
 			}
 			scene.RemoveAll(g => destroyTimes.TryGetValue(g, out var time) && time <= Time.time);
-			Input.previous = new(Input.held);
 		}
 	}
 }

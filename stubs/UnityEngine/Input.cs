@@ -16,11 +16,8 @@ namespace UnityEngine {
 
 	public static class Input {
 		public static HashSet<KeyCode> held = new();
-		internal static HashSet<KeyCode> previous = new();
 
 		public static bool GetKey(KeyCode key) => held.Contains(key);
-		public static bool GetKeyDown(KeyCode key) => held.Contains(key) && !previous.Contains(key);
-		public static bool GetKeyUp(KeyCode key) => previous.Contains(key) && !held.Contains(key);
 		public static float GetAxis(string axisName) => axisName == "Horizontal" ? Held(KeyCode.D) - Held(KeyCode.A) : Held(KeyCode.W) - Held(KeyCode.S);
 		static int Held(KeyCode key) => held.Contains(key) ? 1 : 0;
 	}
