@@ -4,7 +4,7 @@ public class AttackEffects : MonoBehaviour {
 	public GameObject Effect;
 	public Transform EffectTrans;
 	public GameObject Collobject;
-	Vector3 adPos= new Vector3 (0, 0, -2);
+	Vector3 collisionOffset= new Vector3 (0, 0, -2);
 
 	// Use this for initialization
 	void Start () {
@@ -23,12 +23,12 @@ public class AttackEffects : MonoBehaviour {
 
 		if (pose == 1) {
 			
-			GameObject ex = (GameObject)Instantiate (Effect, EffectTrans.position, EffectTrans.rotation);
-			GameObject ironm = (GameObject)Instantiate (Collobject, EffectTrans.position + adPos, Quaternion.identity);
+			GameObject effect = (GameObject)Instantiate (Effect, EffectTrans.position, EffectTrans.rotation);
+			GameObject collision = (GameObject)Instantiate (Collobject, EffectTrans.position + collisionOffset, Quaternion.identity);
 			// The effect is parented so it moves with EffectTrans's parent.
-			ex.transform.SetParent (EffectTrans.transform.parent.transform);
+			effect.transform.SetParent (EffectTrans.transform.parent.transform);
 			// The collision object sits 2 units back on world z and lasts 1 second.
-			Destroy (ironm, 1);
+			Destroy (collision, 1);
 
 		}
 
